@@ -1,0 +1,768 @@
+using System;
+using System.Collections.Generic;
+using System.Windows;
+using System.Xml;
+using System.Windows.Controls;
+using System.IO;
+using ZXing;
+
+namespace RadioChem
+{
+    public partial class MainWindow : Window
+    {
+        public void LoadDB()
+        {
+            try
+            {
+                XmlDocument xDoc = new XmlDocument();
+
+                if (!File.Exists("MainDB.xml"))
+                {
+                    // Writing an empty root element on first run lets the Load below succeed, and
+                    // the loop then finds zero samples.
+                    File.WriteAllText("MainDB.xml" , "<?xml version=\"1.0\" encoding=\"utf-8\"?>\r\n<samples></samples>");
+                }
+
+                xDoc.Load("MainDB.xml");
+                // Every child of the root element becomes one Sample. The child's own element name
+                // is never checked.
+                foreach (XmlNode node in xDoc.DocumentElement)
+                {
+                    Sample temp = new Sample();
+
+                    // Fields are matched by element name, so their order in the file does not
+                    // matter. Unknown elements are ignored, and a missing element leaves the
+                    // Sample default for that field. If an element appears twice, the later one
+                    // wins.
+                    foreach (XmlNode childNode in node.ChildNodes)
+                    {
+                        // Int32.Parse throws on empty or non-numeric text. The outer catch then
+                        // ends the whole load, and samples already added stay in the list.
+                        if (childNode.Name == "sampleId") 
+                        { temp.SampleId = Int32.Parse(childNode.InnerText); }
+
+                        if (childNode.Name == "status")
+                        { temp.Status = childNode.InnerText; }
+
+                        if (childNode.Name == "code")
+                        { temp.Code = childNode.InnerText; }
+
+                        if (childNode.Name == "name")
+                        { temp.Name = childNode.InnerText; }
+
+                        if (childNode.Name == "type")
+                        { temp.Type = childNode.InnerText; }
+
+                        // DateTimeOffset.Parse follows the current culture. Text without an offset
+                        // gets the local machine offset.
+                        if (childNode.Name == "selectionDate")
+                        { temp.SelectionDate = DateTimeOffset.Parse(childNode.InnerText); }
+
+                        if (childNode.Name == "site")
+                        { temp.Site = childNode.InnerText; }
+
+                        if (childNode.Name == "person")
+                        { temp.Person = childNode.InnerText; }
+
+                        // Double.Parse uses the current culture's decimal separator. The file must
+                        // therefore be read under the same culture that wrote it, and the "0,0"
+                        // defaults in ClearAll assume a comma separator.
+                        if (childNode.Name == "fullRawWeight")
+                        { temp.FullRawWeight = Double.Parse(childNode.InnerText); }
+
+                        if (childNode.Name == "errFullRawWeight")
+                        { temp.ErrFullRawWeight = Double.Parse(childNode.InnerText); }
+
+                        if (childNode.Name == "description")
+                        { temp.Description = childNode.InnerText; }
+
+                        if (childNode.Name == "dryingDate")
+                        { temp.DryingDate = DateTimeOffset.Parse(childNode.InnerText); }
+
+                        if (childNode.Name == "containerCode")
+                        { temp.ContainerCode = childNode.InnerText; }
+
+                        if (childNode.Name == "containerWeight")
+                        { temp.ContainerWeight = Double.Parse(childNode.InnerText); }
+
+                        if (childNode.Name == "errContainerWeight")
+                        { temp.ErrContainerWeight = Double.Parse(childNode.InnerText); }
+
+                        if (childNode.Name == "containerRawWeight")
+                        { temp.ContainerRawWeight = Double.Parse(childNode.InnerText); }
+
+                        if (childNode.Name == "errContainerRawWeight")
+                        { temp.ErrContainerRawWeight = Double.Parse(childNode.InnerText); }
+
+                        if (childNode.Name == "rawWeight")
+                        { temp.RawWeight = Double.Parse(childNode.InnerText); }
+
+                        if (childNode.Name == "errRawWeight")
+                        { temp.ErrRawWeight = Double.Parse(childNode.InnerText); }
+
+                        if (childNode.Name == "containerDryWeight")
+                        { temp.ContainerDryWeight = Double.Parse(childNode.InnerText); }
+
+                        if (childNode.Name == "errContainerDryWeight")
+                        { temp.ErrContainerDryWeight = Double.Parse(childNode.InnerText); }
+
+                        if (childNode.Name == "dryWeight")
+                        { temp.DryWeight = Double.Parse(childNode.InnerText); }
+
+                        if (childNode.Name == "errDryWeight")
+                        { temp.ErrDryWeight = Double.Parse(childNode.InnerText); }
+
+                        if (childNode.Name == "dryingCoefficient")
+                        { temp.DryingCoefficient = Double.Parse(childNode.InnerText); }
+
+                        if (childNode.Name == "errDryingCoefficient")
+                        { temp.ErrDryingCoefficient = Double.Parse(childNode.InnerText); }
+
+                        if (childNode.Name == "dateCs137_1")
+                        { temp.DateCs137_1 = DateTimeOffset.Parse(childNode.InnerText); }
+
+                        if (childNode.Name == "dateCs137_2")
+                        { temp.DateCs137_2 = DateTimeOffset.Parse(childNode.InnerText); }
+
+                        if (childNode.Name == "dateCs137_3")
+                        { temp.DateCs137_3 = DateTimeOffset.Parse(childNode.InnerText); }
+
+                        if (childNode.Name == "cs137Weight_1")
+                        { temp.Cs137Weight_1 = Double.Parse(childNode.InnerText); }
+
+                        if (childNode.Name == "cs137Weight_2")
+                        { temp.Cs137Weight_2 = Double.Parse(childNode.InnerText); }
+
+                        if (childNode.Name == "cs137Weight_3")
+                        { temp.Cs137Weight_3 = Double.Parse(childNode.InnerText); }
+
+                        if (childNode.Name == "errCs137Weight_1")
+                        { temp.ErrCs137Weight_1 = Double.Parse(childNode.InnerText); }
+
+                        if (childNode.Name == "errCs137Weight_2")
+                        { temp.ErrCs137Weight_2 = Double.Parse(childNode.InnerText); }
+
+                        if (childNode.Name == "errCs137Weight_3")
+                        { temp.ErrCs137Weight_3 = Double.Parse(childNode.InnerText); }
+
+                        if (childNode.Name == "aCs137_1")
+                        { temp.ACs137_1 = Double.Parse(childNode.InnerText); }
+
+                        if (childNode.Name == "aCs137_2")
+                        { temp.ACs137_2 = Double.Parse(childNode.InnerText); }
+
+                        if (childNode.Name == "aCs137_3")
+                        { temp.ACs137_3 = Double.Parse(childNode.InnerText); }
+
+                        if (childNode.Name == "errACs137_1")
+                        { temp.ErrACs137_1 = Double.Parse(childNode.InnerText); }
+
+                        if (childNode.Name == "errACs137_2")
+                        { temp.ErrACs137_2 = Double.Parse(childNode.InnerText); }
+
+                        if (childNode.Name == "errACs137_3")
+                        { temp.ErrACs137_3 = Double.Parse(childNode.InnerText); }
+
+                        if (childNode.Name == "averageCs137")
+                        { temp.AverageCs137 = Double.Parse(childNode.InnerText); }
+
+                        if (childNode.Name == "uCs137")
+                        { temp.UCs137 = Double.Parse(childNode.InnerText); }
+
+                        if (childNode.Name == "ashingDate")
+                        { temp.AshingDate = DateTimeOffset.Parse(childNode.InnerText); }
+
+                        if (childNode.Name == "crucibleCode")
+                        { temp.CrucibleCode = childNode.InnerText; }
+
+                        if (childNode.Name == "crucibleWeight")
+                        { temp.CrucibleWeight = Double.Parse(childNode.InnerText); }
+
+                        if (childNode.Name == "errCrucibleWeight")
+                        { temp.ErrCrucibleWeight = Double.Parse(childNode.InnerText); }
+
+                        if (childNode.Name == "crucibleDryWeight")
+                        { temp.CrucibleDryWeight = Double.Parse(childNode.InnerText); }
+
+                        if (childNode.Name == "errCrucibleDryWeight")
+                        { temp.ErrCrucibleDryWeight = Double.Parse(childNode.InnerText); }
+
+                        if (childNode.Name == "ashingDryWeight")
+                        { temp.AshingDryWeight = Double.Parse(childNode.InnerText); }
+
+                        if (childNode.Name == "errAshingDryWeight")
+                        { temp.ErrAshingDryWeight = Double.Parse(childNode.InnerText); }
+
+                        if (childNode.Name == "crucibleAshWeight")
+                        { temp.CrucibleAshWeight = Double.Parse(childNode.InnerText); }
+
+                        if (childNode.Name == "errCrucibleAshWeight")
+                        { temp.ErrCrucibleAshWeight = Double.Parse(childNode.InnerText); }
+
+                        if (childNode.Name == "ashWeight")
+                        { temp.AshWeight = Double.Parse(childNode.InnerText); }
+
+                        if (childNode.Name == "errAshWeight")
+                        { temp.ErrAshWeight = Double.Parse(childNode.InnerText); }
+
+                        if (childNode.Name == "ashingCoefficient")
+                        { temp.AshingCoefficient = Double.Parse(childNode.InnerText); }
+
+                        if (childNode.Name == "errAshingCoefficient")
+                        { temp.ErrAshingCoefficient = Double.Parse(childNode.InnerText); }
+
+                        if (childNode.Name == "analysisDate")
+                        { temp.AnalysisDate = DateTimeOffset.Parse(childNode.InnerText); }
+
+                        if (childNode.Name == "analysisAshWeight")
+                        { temp.AnalysisAshWeight = Double.Parse(childNode.InnerText); }
+
+                        if (childNode.Name == "errAnalysisAshWeight")
+                        { temp.ErrAnalysisAshWeight = Double.Parse(childNode.InnerText); }
+
+                        if (childNode.Name == "analysisDryWeight")
+                        { temp.AnalysisDryWeight = Double.Parse(childNode.InnerText); }
+
+                        if (childNode.Name == "errAnalysisDryWeight")
+                        { temp.ErrAnalysisDryWeight = Double.Parse(childNode.InnerText); }
+
+                        if (childNode.Name == "analysisACs137")
+                        { temp.AnalysisACs137 = Double.Parse(childNode.InnerText); }
+
+                        if (childNode.Name == "errAnalysisACs137")
+                        { temp.ErrAnalysisACs137 = Double.Parse(childNode.InnerText); }
+
+                        if (childNode.Name == "tracer1Name")
+                        { temp.Tracer1Name = childNode.InnerText; }
+
+                        if (childNode.Name == "tracer2Name")
+                        { temp.Tracer2Name = childNode.InnerText; }
+
+                        if (childNode.Name == "activityTracer1")
+                        { temp.ActivityTracer1 = Double.Parse(childNode.InnerText); }
+
+                        if (childNode.Name == "activityTracer2")
+                        { temp.ActivityTracer2 = Double.Parse(childNode.InnerText); }
+
+                        if (childNode.Name == "activityVolumeTracer1")
+                        { temp.ActivityVolumeTracer1 = Double.Parse(childNode.InnerText); }
+
+                        if (childNode.Name == "activityVolumeTracer2")
+                        { temp.ActivityVolumeTracer2 = Double.Parse(childNode.InnerText); }
+
+                        if (childNode.Name == "volumeTracer1")
+                        { temp.VolumeTracer1 = Double.Parse(childNode.InnerText); }
+
+                        if (childNode.Name == "volumeTracer2")
+                        { temp.VolumeTracer2 = Double.Parse(childNode.InnerText); }
+
+                        if (childNode.Name == "datePu_1")
+                        { temp.DatePu_1 = DateTimeOffset.Parse(childNode.InnerText); }
+
+                        if (childNode.Name == "datePu_2")
+                        { temp.DatePu_2 = DateTimeOffset.Parse(childNode.InnerText); }
+
+                        if (childNode.Name == "datePu_3")
+                        { temp.DatePu_3 = DateTimeOffset.Parse(childNode.InnerText); }
+
+                        if (childNode.Name == "aPu238_1")
+                        { temp.APu238_1 = Double.Parse(childNode.InnerText); }
+
+                        if (childNode.Name == "aPu238_2")
+                        { temp.APu238_2 = Double.Parse(childNode.InnerText); }
+
+                        if (childNode.Name == "aPu238_3")
+                        { temp.APu238_3 = Double.Parse(childNode.InnerText); }
+
+                        if (childNode.Name == "errAPu238_1")
+                        { temp.ErrAPu238_1 = Double.Parse(childNode.InnerText); }
+
+                        if (childNode.Name == "errAPu238_2")
+                        { temp.ErrAPu238_2 = Double.Parse(childNode.InnerText); }
+
+                        if (childNode.Name == "errAPu238_3")
+                        { temp.ErrAPu238_3 = Double.Parse(childNode.InnerText); }
+
+                        if (childNode.Name == "aPu239240_1")
+                        { temp.APu239240_1 = Double.Parse(childNode.InnerText); }
+
+                        if (childNode.Name == "aPu239240_2")
+                        { temp.APu239240_2 = Double.Parse(childNode.InnerText); }
+
+                        if (childNode.Name == "aPu239240_3")
+                        { temp.APu239240_3 = Double.Parse(childNode.InnerText); }
+
+                        if (childNode.Name == "errAPu239240_1")
+                        { temp.ErrAPu239240_1 = Double.Parse(childNode.InnerText); }
+
+                        if (childNode.Name == "errAPu239240_2")
+                        { temp.ErrAPu239240_2 = Double.Parse(childNode.InnerText); }
+
+                        if (childNode.Name == "errAPu239240_3")
+                        { temp.ErrAPu239240_3 = Double.Parse(childNode.InnerText); }
+
+                        if (childNode.Name == "aTracer1_1")
+                        { temp.ATracer1_1 = Double.Parse(childNode.InnerText); }
+
+                        if (childNode.Name == "aTracer1_2")
+                        { temp.ATracer1_2 = Double.Parse(childNode.InnerText); }
+
+                        if (childNode.Name == "aTracer1_3")
+                        { temp.ATracer1_3 = Double.Parse(childNode.InnerText); }
+
+                        if (childNode.Name == "errATracer1_1")
+                        { temp.ErrATracer1_1 = Double.Parse(childNode.InnerText); }
+
+                        if (childNode.Name == "errATracer1_2")
+                        { temp.ErrATracer1_2 = Double.Parse(childNode.InnerText); }
+
+                        if (childNode.Name == "errATracer1_3")
+                        { temp.ErrATracer1_3 = Double.Parse(childNode.InnerText); }
+
+                        if (childNode.Name == "averagePu238")
+                        { temp.AveragePu238 = Double.Parse(childNode.InnerText); }
+
+                        if (childNode.Name == "uPu238")
+                        { temp.UPu238 = Double.Parse(childNode.InnerText); }
+
+                        if (childNode.Name == "averagePu239240")
+                        { temp.AveragePu239240 = Double.Parse(childNode.InnerText); }
+
+                        if (childNode.Name == "uPu239240")
+                        { temp.UPu239240 = Double.Parse(childNode.InnerText); }
+
+                        if (childNode.Name == "dateAm241_1")
+                        { temp.DateAm241_1 = DateTimeOffset.Parse(childNode.InnerText); }
+
+                        if (childNode.Name == "dateAm241_2")
+                        { temp.DateAm241_2 = DateTimeOffset.Parse(childNode.InnerText); }
+
+                        if (childNode.Name == "dateAm241_3")
+                        { temp.DateAm241_3 = DateTimeOffset.Parse(childNode.InnerText); }
+
+                        if (childNode.Name == "aAm241_1")
+                        { temp.AAm241_1 = Double.Parse(childNode.InnerText); }
+
+                        if (childNode.Name == "aAm241_2")
+                        { temp.AAm241_2 = Double.Parse(childNode.InnerText); }
+
+                        if (childNode.Name == "aAm241_3")
+                        { temp.AAm241_3 = Double.Parse(childNode.InnerText); }
+
+                        if (childNode.Name == "errAAm241_1")
+                        { temp.ErrAAm241_1 = Double.Parse(childNode.InnerText); }
+
+                        if (childNode.Name == "errAAm241_2")
+                        { temp.ErrAAm241_2 = Double.Parse(childNode.InnerText); }
+
+                        if (childNode.Name == "errAAm241_3")
+                        { temp.ErrAAm241_3 = Double.Parse(childNode.InnerText); }
+
+                        if (childNode.Name == "aTracer2_1")
+                        { temp.ATracer2_1 = Double.Parse(childNode.InnerText); }
+
+                        if (childNode.Name == "aTracer2_2")
+                        { temp.ATracer2_2 = Double.Parse(childNode.InnerText); }
+
+                        if (childNode.Name == "aTracer2_3")
+                        { temp.ATracer2_3 = Double.Parse(childNode.InnerText); }
+
+                        if (childNode.Name == "errATracer2_1")
+                        { temp.ErrATracer2_1 = Double.Parse(childNode.InnerText); }
+
+                        if (childNode.Name == "errATracer2_2")
+                        { temp.ErrATracer2_2 = Double.Parse(childNode.InnerText); }
+
+                        if (childNode.Name == "errATracer2_3")
+                        { temp.ErrATracer2_3 = Double.Parse(childNode.InnerText); }
+
+                        if (childNode.Name == "averageAm241")
+                        { temp.AverageAm241 = Double.Parse(childNode.InnerText); }
+
+                        if (childNode.Name == "uAm241")
+                        { temp.UAm241 = Double.Parse(childNode.InnerText); }
+                    }
+
+                    // The sample goes into both samples and the list view. These must stay in
+                    // step, because NewSample takes its starting id from the list view count while
+                    // delete rebuilds the view from samples.
+                    samples.Add(temp);
+                    TheListViewSamples.Items.Add(temp);
+                    // This runs once per loaded sample. If the file has no samples, it is never
+                    // called here.
+                    OffAll();
+                }
+            }
+            catch { System.Windows.MessageBox.Show("Ошибка загрузки файла данных.", "Ошибка!", MessageBoxButton.OK, MessageBoxImage.Error); }
+        }
+
+        private void TheListViewSamples_SelectionChanged(object sender, SelectionChangedEventArgs e)
+        {
+            try
+            {
+                // Доступ к записи
+                tabControl.IsEnabled = true;
+                // When the selection is cleared, AddedItems is empty and indexing it throws. The
+                // empty catch below swallows that, so the fields keep the previous sample's
+                // values.
+                actualSample = (Sample)e.AddedItems[0];
+                // The window title always shows the code of the sample being edited.
+                this.Title = "RadioChem - " + actualSample.Code;
+
+                // Галочки статуса
+                UnCheckAll();
+
+                // Status is matched by exact string, including the trailing full stop. A status
+                // that matches none of these leaves every box unchecked after UnCheckAll.
+                if (actualSample.Status == "Образец на стадии описания.") { checkBoxPassport.IsChecked = true; }
+                if (actualSample.Status == "Образец на стадии сушки.") { checkBoxDry.IsChecked = true; }
+                if (actualSample.Status == "Образец на стадии измерения Cs-137.") { checkBoxCs.IsChecked = true; }
+                if (actualSample.Status == "Образец на стадии озоления.") { checkBoxAsh.IsChecked = true; }
+                if (actualSample.Status == "Образец на стадии радиохимического анализа.") { checkBoxAnalysis.IsChecked = true; }
+                if (actualSample.Status == "Образец на стадии измерения ТУЭ.") { checkBoxTue.IsChecked = true; }
+                if (actualSample.Status == "Образец готов.") { checkBoxDone.IsChecked = true; }
+
+                // Заполнение полей
+                // Passport
+                textBoxCode.Text = actualSample.Code;
+                textBoxName.Text = actualSample.Name;
+                comboBoxType.Text = actualSample.Type;
+                // Date.ToString() includes a midnight time part in the current culture's format,
+                // and the DatePicker parses that text back. The time of day is dropped.
+                datePickerSelectionDate.Text = actualSample.SelectionDate.Date.ToString();
+                textBoxSite.Text = actualSample.Site;
+                textBoxPerson.Text = actualSample.Person;
+                // Numbers are shown with the current culture's default formatting, so the decimal
+                // separator matches what Double.Parse expects on reload.
+                textBoxFullRawWeight.Text = actualSample.FullRawWeight.ToString();
+                textBoxErrFullRawWeight.Text = actualSample.ErrFullRawWeight.ToString();
+                textBoxDescription.Text = actualSample.Description;
+
+                // Drying
+                datePickerDryingDate.Text = actualSample.DryingDate.Date.ToString();
+                textBoxContainerCode.Text = actualSample.ContainerCode;
+                textBoxContainerWeight.Text = actualSample.ContainerWeight.ToString();
+                textBoxErrContainerWeight.Text = actualSample.ErrContainerWeight.ToString();
+                textBoxContainerRawWeight.Text = actualSample.ContainerRawWeight.ToString();
+                textBoxErrContainerRawWeight.Text = actualSample.ErrContainerRawWeight.ToString();
+                textBoxRawWeight.Text = actualSample.RawWeight.ToString();
+                textBoxContainerDryWeight.Text = actualSample.ContainerDryWeight.ToString();
+                textBoxErrContainerDryWeight.Text = actualSample.ErrContainerDryWeight.ToString();
+                textBoxDryWeight.Text = actualSample.DryWeight.ToString();
+                // The drying coefficient is displayed as stored. It is not recomputed from the
+                // weights here.
+                textBoxDryingCoefficient.Text = actualSample.DryingCoefficient.ToString();
+
+                // Cs-137
+                datePickerDateCs1.Text = actualSample.DateCs137_1.Date.ToString();
+                textBoxCsWeight1.Text = actualSample.Cs137Weight_1.ToString();
+                textBoxErrCsWeight1.Text = actualSample.ErrCs137Weight_1.ToString();
+                textBoxACs1.Text = actualSample.ACs137_1.ToString();
+                textBoxErrACs1.Text = actualSample.ErrACs137_1.ToString();
+
+                datePickerDateCs2.Text = actualSample.DateCs137_2.Date.ToString();
+                textBoxCsWeight2.Text = actualSample.Cs137Weight_2.ToString();
+                textBoxErrCsWeight2.Text = actualSample.ErrCs137Weight_2.ToString();
+                textBoxACs2.Text = actualSample.ACs137_2.ToString();
+                textBoxErrACs2.Text = actualSample.ErrACs137_2.ToString();
+
+                datePickerDateCs3.Text = actualSample.DateCs137_3.Date.ToString();
+                textBoxCsWeight3.Text = actualSample.Cs137Weight_3.ToString();
+                textBoxErrCsWeight3.Text = actualSample.ErrCs137Weight_3.ToString();
+                textBoxACs3.Text = actualSample.ACs137_3.ToString();
+                textBoxErrACs3.Text = actualSample.ErrACs137_3.ToString();
+                
+                // The average and its uncertainty are displayed as stored, not recalculated from
+                // the three measurements.
+                textBoxAverageCs.Text = actualSample.AverageCs137.ToString();
+                textBoxErrAverageCs.Text = actualSample.UCs137.ToString();
+
+                // Ashing
+                datePickerAshingDate.Text = actualSample.AshingDate.Date.ToString();
+                textBoxCrucibleCode.Text = actualSample.CrucibleCode;
+                textBoxCrucibleWeight.Text = actualSample.CrucibleWeight.ToString();
+                textBoxErrCrucibleWeight.Text = actualSample.ErrCrucibleWeight.ToString();
+                textBoxCrucibleDryWeight.Text = actualSample.CrucibleDryWeight.ToString();
+                textBoxErrCrucibleDryWeight.Text = actualSample.ErrCrucibleDryWeight.ToString();
+                textBoxAshingDryWeight.Text = actualSample.AshingDryWeight.ToString();
+                textBoxCrucibleAshWeight.Text = actualSample.CrucibleAshWeight.ToString();
+                textBoxErrCrucibleAshWeight.Text = actualSample.ErrCrucibleAshWeight.ToString();
+                textBoxAshWeight.Text = actualSample.AshWeight.ToString();
+                textBoxAshingCoefficient.Text = actualSample.AshingCoefficient.ToString();
+
+                // Analysis
+                datePickerAnalysisDate.Text = actualSample.AnalysisDate.Date.ToString();
+                textBoxAnalysisAshWeight.Text = actualSample.AnalysisAshWeight.ToString();
+                textBoxErrAnalysisAshWeight.Text = actualSample.ErrAnalysisAshWeight.ToString();
+                textBoxAnalysisDryWeight.Text = actualSample.AnalysisDryWeight.ToString();
+                textBoxAnalysisACs.Text = actualSample.AnalysisACs137.ToString();
+
+                // Tue
+                textBoxTracer1Name.Text = actualSample.Tracer1Name;
+                // Tracer 1 is paired with the Pu results and tracer 2 with the Am results in the
+                // sections below.
+                textBoxTracer1A.Text = actualSample.ActivityTracer1.ToString();
+                textBoxTracer1AV.Text = actualSample.ActivityVolumeTracer1.ToString();
+                textBoxTracer1V.Text = actualSample.VolumeTracer1.ToString();
+                textBoxTracer2Name.Text = actualSample.Tracer2Name;
+                textBoxTracer2A.Text = actualSample.ActivityTracer2.ToString();
+                textBoxTracer2AV.Text = actualSample.ActivityVolumeTracer2.ToString();
+                textBoxTracer2V.Text = actualSample.VolumeTracer2.ToString();
+
+                datePickerDatePu_1.Text = actualSample.DatePu_1.Date.ToString();
+                textBoxAPu238_1.Text = actualSample.APu238_1.ToString();
+                textBoxErrAPu238_1.Text = actualSample.ErrAPu238_1.ToString();
+                textBoxAPu239240_1.Text = actualSample.APu239240_1.ToString();
+                textBoxErrAPu239240_1.Text = actualSample.ErrAPu239240_1.ToString();
+                textBoxATracer1_1.Text = actualSample.ATracer1_1.ToString();
+                textBoxErrATracer1_1.Text = actualSample.ErrATracer1_1.ToString();
+
+                datePickerDatePu_2.Text = actualSample.DatePu_2.Date.ToString();
+                textBoxAPu238_2.Text = actualSample.APu238_2.ToString();
+                textBoxErrAPu238_2.Text = actualSample.ErrAPu238_2.ToString();
+                textBoxAPu239240_2.Text = actualSample.APu239240_2.ToString();
+                textBoxErrAPu239240_2.Text = actualSample.ErrAPu239240_2.ToString();
+                textBoxATracer1_2.Text = actualSample.ATracer1_2.ToString();
+                textBoxErrATracer1_2.Text = actualSample.ErrATracer1_2.ToString();
+
+                datePickerDatePu_3.Text = actualSample.DatePu_3.Date.ToString();
+                textBoxAPu238_3.Text = actualSample.APu238_3.ToString();
+                textBoxErrAPu238_3.Text = actualSample.ErrAPu238_3.ToString();
+                textBoxAPu239240_3.Text = actualSample.APu239240_3.ToString();
+                textBoxErrAPu239240_3.Text = actualSample.ErrAPu239240_3.ToString();
+                textBoxATracer1_3.Text = actualSample.ATracer1_3.ToString();
+                textBoxErrATracer1_3.Text = actualSample.ErrATracer1_3.ToString();
+
+                textBoxAveragePu238.Text = actualSample.AveragePu238.ToString();
+                textBoxErrAveragePu238.Text = actualSample.UPu238.ToString();
+                textBoxAveragePu239240.Text = actualSample.AveragePu239240.ToString();
+                textBoxErrAveragePu239240.Text = actualSample.UPu239240.ToString();
+
+                datePickerDateAm_1.Text = actualSample.DateAm241_1.Date.ToString();
+                textBoxAAm241_1.Text = actualSample.AAm241_1.ToString();
+                textBoxErrAAm241_1.Text = actualSample.ErrAAm241_1.ToString();
+                textBoxATracer2_1.Text = actualSample.ATracer2_1.ToString();
+                textBoxErrATracer2_1.Text = actualSample.ErrATracer2_1.ToString();
+
+                datePickerDateAm_2.Text = actualSample.DateAm241_2.Date.ToString();
+                textBoxAAm241_2.Text = actualSample.AAm241_2.ToString();
+                textBoxErrAAm241_2.Text = actualSample.ErrAAm241_2.ToString();
+                textBoxATracer2_2.Text = actualSample.ATracer2_2.ToString();
+                textBoxErrATracer2_2.Text = actualSample.ErrATracer2_2.ToString();
+
+                datePickerDateAm_3.Text = actualSample.DateAm241_3.Date.ToString();
+                textBoxAAm241_3.Text = actualSample.AAm241_3.ToString();
+                textBoxErrAAm241_3.Text = actualSample.ErrAAm241_3.ToString();
+                textBoxATracer2_3.Text = actualSample.ATracer2_3.ToString();
+                textBoxErrATracer2_3.Text = actualSample.ErrATracer2_3.ToString();
+
+                textBoxAverageAm241.Text = actualSample.AverageAm241.ToString();
+                textBoxErrAverageAm241.Text = actualSample.UAm241.ToString();
+
+                // Доступ к кнопкам
+                buttonDeleteSample.IsEnabled = true;
+                buttonOneReport.IsEnabled = true;
+                buttonSaveAsQR.IsEnabled = true;
+
+                // Генерация QR-кода для сохранения
+                createQR();
+            }
+            catch { }
+        }
+
+        public void NewSample()
+        {
+            // The fields are reset first, so the new sample starts from the defaults set in
+            // ClearAll.
+            ClearAll();
+            OffAll();
+
+            try
+            {
+                Sample temp = new Sample();
+                // The id starts at count + 1 and is bumped past any sample in samples that already
+                // holds it. For example, with ids 1, 2 and 4 the count is 3, so 4 is tried; it
+                // matches the third sample and becomes 5.
+                temp.SampleId = TheListViewSamples.Items.Count + 1;
+
+                foreach (Sample var in samples)
+                {
+                    if (temp.SampleId == var.SampleId)
+                    {
+                        while (temp.SampleId == var.SampleId)
+                        {
+                            temp.SampleId = temp.SampleId + 1;
+                        }
+                    }
+                }
+
+                // The new sample is added to both collections with default field values. Nothing
+                // is written to the file here, and the new entry is not selected.
+                samples.Add(temp);
+                TheListViewSamples.Items.Add(temp);
+            }
+            catch { System.Windows.MessageBox.Show("Ошибка при добавлении нового образца.", "Ошибка!", MessageBoxButton.OK, MessageBoxImage.Error); }
+        }
+
+        public void buttonDeleteSample_Click(object sender, RoutedEventArgs e)
+        {
+            try
+            {
+                // Every sample whose id matches the current one is targeted, not only the first.
+                for (int i = 0; i < samples.Count; i++)
+                {
+                    if (samples[i].SampleId == actualSample.SampleId)
+                    {
+                        samples.Remove(samples[i]);
+                    }
+                }
+            }
+            catch { System.Windows.MessageBox.Show("Ошибка при удалении образца.", "Ошибка!", MessageBoxButton.OK, MessageBoxImage.Error); }
+
+            // The list view is rebuilt from samples. This runs even when the removal threw, so the
+            // view always reflects whatever samples now holds.
+            UpdateTheListViewSamples();
+            OffAll();
+        }
+
+        public void ClearAll()
+        {
+            // These defaults are the values a new sample starts from, and the same values appear
+            // when nothing is selected.
+            textBoxCode.Text = "";
+            textBoxName.Text = "";
+            comboBoxType.Text = "";
+            // The date text is in day.month.year form. The DatePicker parses it with the current
+            // culture.
+            datePickerSelectionDate.Text = "01.01.2024"; // дефолт
+            textBoxSite.Text = "";
+            textBoxPerson.Text = "";
+            // The comma decimal separator only parses back as zero under a culture that uses a
+            // comma.
+            textBoxFullRawWeight.Text = "0,0"; // дефолт
+            textBoxErrFullRawWeight.Text = "0,0"; // дефолт
+            textBoxDescription.Text = "";
+
+            datePickerDryingDate.Text = "01.01.2024"; // дефолт
+            textBoxContainerCode.Text = "";
+            textBoxContainerWeight.Text = "0,0"; // дефолт
+            textBoxErrContainerWeight.Text = "0,0"; // дефолт
+            textBoxContainerRawWeight.Text = "0,0"; // дефолт
+            textBoxErrContainerRawWeight.Text = "0,0"; // дефолт
+            textBoxRawWeight.Text = "0,0"; // дефолт
+            textBoxContainerDryWeight.Text = "0,0"; // дефолт
+            textBoxErrContainerDryWeight.Text = "0,0"; // дефолт
+            textBoxDryWeight.Text = "0,0"; // дефолт
+            textBoxDryingCoefficient.Text = "0,0"; // дефолт
+
+            datePickerDateCs1.Text = "01.01.2024"; // дефолт
+            textBoxCsWeight1.Text = "0,0"; // дефолт
+            textBoxErrCsWeight1.Text = "0,0"; // дефолт
+            textBoxACs1.Text = "0,0"; // дефолт
+            textBoxErrACs1.Text = "0,0"; // дефолт
+
+            datePickerDateCs2.Text = "01.01.2024"; // дефолт
+            textBoxCsWeight2.Text = "0,0"; // дефолт
+            textBoxErrCsWeight2.Text = "0,0"; // дефолт
+            textBoxACs2.Text = "0,0"; // дефолт
+            textBoxErrACs2.Text = "0,0"; // дефолт
+
+            datePickerDateCs3.Text = "01.01.2024"; // дефолт
+            textBoxCsWeight3.Text = "0,0"; // дефолт
+            textBoxErrCsWeight3.Text = "0,0"; // дефолт
+            textBoxACs3.Text = "0,0"; // дефолт
+            textBoxErrACs3.Text = "0,0"; // дефолт
+
+            textBoxAverageCs.Text = "0,0"; // дефолт
+            textBoxErrAverageCs.Text = "0,0"; // дефолт
+
+            datePickerAshingDate.Text = "01.01.2024"; // дефолт
+            textBoxCrucibleCode.Text = "";
+            textBoxCrucibleWeight.Text = "0,0"; // дефолт
+            textBoxErrCrucibleWeight.Text = "0,0"; // дефолт
+            textBoxCrucibleDryWeight.Text = "0,0"; // дефолт
+            textBoxErrCrucibleDryWeight.Text = "0,0"; // дефолт
+            textBoxAshingDryWeight.Text = "0,0"; // дефолт
+            textBoxCrucibleAshWeight.Text = "0,0"; // дефолт
+            textBoxErrCrucibleAshWeight.Text = "0,0"; // дефолт
+            textBoxAshWeight.Text = "0,0"; // дефолт
+            textBoxAshingCoefficient.Text = "0,0"; // дефолт
+
+            datePickerAnalysisDate.Text = "01.01.2024"; // дефолт
+            textBoxAnalysisAshWeight.Text = "0,0"; // дефолт
+            textBoxErrAnalysisAshWeight.Text = "0,0"; // дефолт
+            textBoxAnalysisDryWeight.Text = "0,0"; // дефолт
+            textBoxAnalysisACs.Text = "0,0"; // дефолт
+
+            // The tracer names carry a default nuclide label with a date, and the user is expected
+            // to edit them.
+            textBoxTracer1Name.Text = "Pu-242 от 01.01.2024"; // дефолт
+            textBoxTracer1A.Text = "0,0"; // дефолт
+            textBoxTracer1AV.Text = "0,0"; // дефолт
+            textBoxTracer1V.Text = "0,0"; // дефолт
+            textBoxTracer2Name.Text = "Cf-252 от 01.01.2024"; // дефолт
+            textBoxTracer2A.Text = "0,0"; // дефолт
+            textBoxTracer2AV.Text = "0,0"; // дефолт
+            textBoxTracer2V.Text = "0,0"; // дефолт
+
+            datePickerDatePu_1.Text = "01.01.2024"; // дефолт
+            textBoxAPu238_1.Text = "0,0"; // дефолт
+            textBoxErrAPu238_1.Text = "0,0"; // дефолт
+            textBoxAPu239240_1.Text = "0,0";  // дефолт
+            textBoxErrAPu239240_1.Text = "0,0"; // дефолт
+            textBoxATracer1_1.Text = "0,0"; // дефолт
+            textBoxErrATracer1_1.Text = "0,0"; // дефолт
+
+            datePickerDatePu_2.Text = "01.01.2024"; // дефолт
+            textBoxAPu238_2.Text = "0,0"; // дефолт
+            textBoxErrAPu238_2.Text = "0,0"; // дефолт
+            textBoxAPu239240_2.Text = "0,0";  // дефолт
+            textBoxErrAPu239240_2.Text = "0,0"; // дефолт
+            textBoxATracer1_2.Text = "0,0"; // дефолт
+            textBoxErrATracer1_2.Text = "0,0"; // дефолт
+
+            datePickerDatePu_3.Text = "01.01.2024"; // дефолт
+            textBoxAPu238_3.Text = "0,0"; // дефолт
+            textBoxErrAPu238_3.Text = "0,0"; // дефолт
+            textBoxAPu239240_3.Text = "0,0";  // дефолт
+            textBoxErrAPu239240_3.Text = "0,0"; // дефолт
+            textBoxATracer1_3.Text = "0,0"; // дефолт
+            textBoxErrATracer1_3.Text = "0,0"; // дефолт
+
+            textBoxAveragePu238.Text = "0,0"; // дефолт
+            textBoxErrAveragePu238.Text = "0,0"; // дефолт
+            textBoxAveragePu239240.Text = "0,0"; // дефолт
+            textBoxErrAveragePu239240.Text = "0,0"; // дефолт
+
+            datePickerDateAm_1.Text = "01.01.2024"; // дефолт
+            textBoxAAm241_1.Text = "0,0"; // дефолт
+            textBoxErrAAm241_1.Text = "0,0"; // дефолт
+            textBoxATracer2_1.Text = "0,0"; // дефолт
+            textBoxErrATracer2_1.Text = "0,0"; // дефолт
+
+            datePickerDateAm_2.Text = "01.01.2024"; // дефолт
+            textBoxAAm241_2.Text = "0,0"; // дефолт
+            textBoxErrAAm241_2.Text = "0,0"; // дефолт
+            textBoxATracer2_2.Text = "0,0"; // дефолт
+            textBoxErrATracer2_2.Text = "0,0"; // дефолт
+
+            datePickerDateAm_3.Text = "01.01.2024"; // дефолт
+            textBoxAAm241_3.Text = "0,0"; // дефолт
+            textBoxErrAAm241_3.Text = "0,0"; // дефолт
+            textBoxATracer2_3.Text = "0,0"; // дефолт
+            textBoxErrATracer2_3.Text = "0,0"; // дефолт
+
+            textBoxAverageAm241.Text = "0,0"; // дефолт
+            textBoxErrAverageAm241.Text = "0,0"; // дефолт
+
+            // Clearing the image prevents the previous sample's QR code from staying visible.
+            imageQR.Source = null;
+
+            // Focus returns to the passport tab so entry starts at the first stage.
+            passport.Focus();
+
+            // All status boxes are cleared last, so no stage appears selected for a blank form.
+            UnCheckAll();
+        }
+    }
+}
