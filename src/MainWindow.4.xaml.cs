@@ -253,7 +253,8 @@ namespace RadioChem
             string inFile = System.String.Empty;
             if (openFileDialog.ShowDialog() == true)
             {
-                fileName = "\"" + openFileDialog.FileName + "\"";
+                // GetResult puts the path in quotes itself.
+                fileName = openFileDialog.FileName;
                 // Keeps only the part after the last backslash, the bare file name, for display.
                 inFile = openFileDialog.FileName.Split('\\').Last();
             }

@@ -1,15 +1,130 @@
 using System;
 using System.Collections.Generic;
+using System.ComponentModel;
 using System.Windows;
 using System.Xml;
 using System.Windows.Controls;
 using System.IO;
 using ZXing;
+using LiveCharts;
 
 namespace RadioChem
 {
     public partial class MainWindow : Window
     {
+        private List<Sample> samples = new List<Sample>(); // Образцы из базы данных
+        private Sample actualSample; // Выбранный образец
+        private System.Drawing.Bitmap qrImage; // QR-код паспорта для сохранения
+
+        public event PropertyChangedEventHandler PropertyChanged;
+
+        // Данные графика спектра, их задает GetResult
+        public SeriesCollection SeriesCollection { get; set; }
+        public string[] Labels { get; set; }
+        public Func<double, string> YFormatter { get; set; }
+
+        // Элементы окна, их создает InitializeComponent
+        private ListView TheListViewSamples;
+        private TabControl tabControl;
+        // Passport
+        private TabItem passport;
+        private CheckBox checkBoxPassport;
+        private Label labelCode, labelName, labelType, labelSelectionDate, labelSite, labelPerson,
+                      labelFullRawWeight, labelErrFullRawWeight, labelDescription;
+        private TextBox textBoxCode, textBoxName, comboBoxType, textBoxSite, textBoxPerson,
+                        textBoxFullRawWeight, textBoxErrFullRawWeight, textBoxDescription;
+        private DatePicker datePickerSelectionDate;
+        private Button buttonSavePassport, buttonSaveAsQR;
+        private Image imageQR;
+        // Drying
+        private CheckBox checkBoxDry;
+        private Label labelDryingDate, labelContainerCode, labelContainerWeight, labelErrContainerWeight,
+                      labelContainerRawWeight, labelErrContainerRawWeight, labelRawWeight,
+                      labelContainerDryWeight, labelErrContainerDryWeight, labelDryWeight,
+                      labelDryingCoefficient;
+        private DatePicker datePickerDryingDate;
+        private TextBox textBoxContainerCode, textBoxContainerWeight, textBoxErrContainerWeight,
+                        textBoxContainerRawWeight, textBoxErrContainerRawWeight, textBoxRawWeight,
+                        textBoxContainerDryWeight, textBoxErrContainerDryWeight, textBoxDryWeight,
+                        textBoxDryingCoefficient;
+        private Button buttonRawWeight, buttonDryWeight, buttonDryingCoefficient, buttonSaveDry;
+        // Cs
+        private CheckBox checkBoxCs;
+        private GroupBox groupBoxCs1, groupBoxCs2, groupBoxCs3;
+        private Label labelDateCs1, labelCsWeight1, labelErrCsWeight1, labelACs1, labelErrACs1, labelDateCs2,
+                      labelCsWeight2, labelErrCsWeight2, labelACs2, labelErrACs2, labelDateCs3,
+                      labelCsWeight3, labelErrCsWeight3, labelACs3, labelErrACs3, labelAverageCs,
+                      labelErrAverageCs;
+        private DatePicker datePickerDateCs1, datePickerDateCs2, datePickerDateCs3;
+        private TextBox textBoxCsWeight1, textBoxErrCsWeight1, textBoxACs1, textBoxErrACs1, textBoxCsWeight2,
+                        textBoxErrCsWeight2, textBoxACs2, textBoxErrACs2, textBoxCsWeight3,
+                        textBoxErrCsWeight3, textBoxACs3, textBoxErrACs3, textBoxAverageCs,
+                        textBoxErrAverageCs;
+        private Button buttonAverageCs, buttonSaveCs;
+        // Ashing
+        private CheckBox checkBoxAsh;
+        private Label labelAshingDate, labelCrucibleCode, labelCrucibleWeight, labelErrCrucibleWeight,
+                      labelCrucibleDryWeight, labelErrCrucibleDryWeight, labelAshingDryWeight,
+                      labelCrucibleAshWeight, labelErrCrucibleAshWeight, labelAshWeight,
+                      labelAshingCoefficient;
+        private DatePicker datePickerAshingDate;
+        private TextBox textBoxCrucibleCode, textBoxCrucibleWeight, textBoxErrCrucibleWeight,
+                        textBoxCrucibleDryWeight, textBoxErrCrucibleDryWeight, textBoxAshingDryWeight,
+                        textBoxCrucibleAshWeight, textBoxErrCrucibleAshWeight, textBoxAshWeight,
+                        textBoxAshingCoefficient;
+        private Button buttonAshingDryWeight, buttonAshWeight, buttonAshingCoefficient, buttonSaveAsh;
+        // Analysis
+        private CheckBox checkBoxAnalysis;
+        private Label labelAnalysisDate, labelAnalysisAshWeight, labelErrAnalysisAshWeight,
+                      labelAnalysisDryWeight, labelAnalysisACs, labelTracer1Name, labelTracer1A,
+                      labelTracer1AV, labelTracer1V, labelTracer2Name, labelTracer2A, labelTracer2AV,
+                      labelTracer2V;
+        private DatePicker datePickerAnalysisDate;
+        private TextBox textBoxAnalysisAshWeight, textBoxErrAnalysisAshWeight, textBoxAnalysisDryWeight,
+                        textBoxAnalysisACs, textBoxTracer1Name, textBoxTracer1A, textBoxTracer1AV,
+                        textBoxTracer1V, textBoxTracer2Name, textBoxTracer2A, textBoxTracer2AV,
+                        textBoxTracer2V;
+        private Button buttonAnalysisDryWeight, buttonAnalysisACs, buttonTracer1V, buttonTracer2V,
+                       buttonSaveAnalysis;
+        private GroupBox groupBoxTracer1, groupBoxTracer2;
+        // Transuranium elements
+        private CheckBox checkBoxTue, checkBoxDone;
+        private TabControl tabControlTUE;
+        private GroupBox groupBoxPu1, groupBoxPu2, groupBoxPu3, groupBoxAm1, groupBoxAm2, groupBoxAm3;
+        private Label labelDatePu_1, labelAPu238_1, labelErrAPu238_1, labelAPu239240_1, labelErrAPu239240_1,
+                      labelATracer1_1, labelErrATracer1_1, labelDatePu_2, labelAPu238_2, labelErrAPu238_2,
+                      labelAPu239240_2, labelErrAPu239240_2, labelATracer1_2, labelErrATracer1_2,
+                      labelDatePu_3, labelAPu238_3, labelErrAPu238_3, labelAPu239240_3, labelErrAPu239240_3,
+                      labelATracer1_3, labelErrATracer1_3, labelAveragePu, labelErrAveragePu238,
+                      labelErrAveragePu239240, labelDateAm_1, labelAAm241_1, labelErrAAm241_1,
+                      labelATracer2_1, labelErrATracer2_1, labelDateAm_2, labelAAm241_2, labelErrAAm241_2,
+                      labelATracer2_2, labelErrATracer2_2, labelDateAm_3, labelAAm241_3, labelErrAAm241_3,
+                      labelATracer2_3, labelErrATracer2_3, labelAverageAm, labelErrAverageAm241;
+        private DatePicker datePickerDatePu_1, datePickerDatePu_2, datePickerDatePu_3, datePickerDateAm_1,
+                           datePickerDateAm_2, datePickerDateAm_3;
+        private TextBox textBoxAPu238_1, textBoxErrAPu238_1, textBoxAPu239240_1, textBoxErrAPu239240_1,
+                        textBoxATracer1_1, textBoxErrATracer1_1, textBoxAPu238_2, textBoxErrAPu238_2,
+                        textBoxAPu239240_2, textBoxErrAPu239240_2, textBoxATracer1_2, textBoxErrATracer1_2,
+                        textBoxAPu238_3, textBoxErrAPu238_3, textBoxAPu239240_3, textBoxErrAPu239240_3,
+                        textBoxATracer1_3, textBoxErrATracer1_3, textBoxAveragePu238, textBoxErrAveragePu238,
+                        textBoxAveragePu239240, textBoxErrAveragePu239240, textBoxAAm241_1,
+                        textBoxErrAAm241_1, textBoxATracer2_1, textBoxErrATracer2_1, textBoxAAm241_2,
+                        textBoxErrAAm241_2, textBoxATracer2_2, textBoxErrATracer2_2, textBoxAAm241_3,
+                        textBoxErrAAm241_3, textBoxATracer2_3, textBoxErrATracer2_3, textBoxAverageAm241,
+                        textBoxErrAverageAm241;
+        private Button buttonAveragePu238, buttonAveragePu239240, buttonAverageAm241, buttonSaveTue;
+        // Bottom bar
+        private Label labelNN, labelNNDef, labelElement;
+        private Button buttonNN, buttonAddSample, buttonDeleteSample, buttonSaveSamples, buttonOneReport,
+                       buttonOtherReport, buttonExport;
+
+        public MainWindow()
+        {
+            Title = "RadioChem";
+            InitializeComponent();
+            LoadDB();
+        }
+
         public void LoadDB()
         {
             try
