@@ -5,6 +5,7 @@ using System.ComponentModel;
 using System.Dynamic;
 using System.Windows;
 using System.Windows.Controls;
+using System.Windows.Data;
 using System.Windows.Threading;
 using System.Xml.Serialization;
 using ZXing;
@@ -28,6 +29,11 @@ namespace RadioChem
             root.RowDefinitions.Add(new RowDefinition { Height = GridLength.Auto });
 
             TheListViewSamples = new ListView { Margin = new Thickness(2) };
+            var samplesView = new GridView();
+            samplesView.Columns.Add(new GridViewColumn { Header = "Code", DisplayMemberBinding = new Binding("Code") });
+            samplesView.Columns.Add(new GridViewColumn { Header = "Name", DisplayMemberBinding = new Binding("Name") });
+            samplesView.Columns.Add(new GridViewColumn { Header = "Status", DisplayMemberBinding = new Binding("Status") });
+            TheListViewSamples.View = samplesView;
             TheListViewSamples.SelectionChanged += TheListViewSamples_SelectionChanged;
             Grid.SetColumn(TheListViewSamples, 0);
             root.Children.Add(TheListViewSamples);
@@ -495,6 +501,15 @@ namespace RadioChem
             labelNNDef = CreateLabel(string.Empty);
             buttonNN = CreateButton("No.", buttonNN_Click);
             labelElement = CreateLabel(string.Empty);
+            // The spectrum chart follows the properties that GetResult sets.
+            var chartSpectrum = new CartesianChart { Width = 400, Height = 150, Margin = new Thickness(2) };
+            chartSpectrum.SetBinding(CartesianChart.SeriesProperty, new Binding("SeriesCollection"));
+            var axisX = new Axis();
+            BindingOperations.SetBinding(axisX, Axis.LabelsProperty, new Binding("Labels"));
+            chartSpectrum.AxisX.Add(axisX);
+            var axisY = new Axis();
+            BindingOperations.SetBinding(axisY, Axis.LabelFormatterProperty, new Binding("YFormatter"));
+            chartSpectrum.AxisY.Add(axisY);
             buttonAddSample = CreateButton("Add sample", buttonAddSample_Click);
             buttonDeleteSample = CreateButton("Delete sample", buttonDeleteSample_Click);
             buttonSaveSamples = CreateButton("Save samples", buttonSaveSamples_Click);
@@ -506,6 +521,7 @@ namespace RadioChem
             bottomPanel.Children.Add(labelNNDef);
             bottomPanel.Children.Add(buttonNN);
             bottomPanel.Children.Add(labelElement);
+            bottomPanel.Children.Add(chartSpectrum);
             bottomPanel.Children.Add(buttonAddSample);
             bottomPanel.Children.Add(buttonDeleteSample);
             bottomPanel.Children.Add(buttonSaveSamples);

@@ -5,6 +5,7 @@ using System.Windows;
 using System.Xml;
 using System.Windows.Controls;
 using System.IO;
+using System.Runtime.CompilerServices;
 using ZXing;
 using LiveCharts;
 
@@ -19,9 +20,32 @@ namespace RadioChem
         public event PropertyChangedEventHandler PropertyChanged;
 
         // Данные графика спектра, их задает GetResult
-        public SeriesCollection SeriesCollection { get; set; }
-        public string[] Labels { get; set; }
-        public Func<double, string> YFormatter { get; set; }
+        private SeriesCollection seriesCollection;
+        private string[] labels;
+        private Func<double, string> yFormatter;
+
+        public SeriesCollection SeriesCollection
+        {
+            get => seriesCollection;
+            set { seriesCollection = value; OnPropertyChanged(); }
+        }
+
+        public string[] Labels
+        {
+            get => labels;
+            set { labels = value; OnPropertyChanged(); }
+        }
+
+        public Func<double, string> YFormatter
+        {
+            get => yFormatter;
+            set { yFormatter = value; OnPropertyChanged(); }
+        }
+
+        private void OnPropertyChanged([CallerMemberName] string propertyName = null)
+        {
+            PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName));
+        }
 
         // Элементы окна, их создает InitializeComponent
         private ListView TheListViewSamples;
