@@ -65,8 +65,10 @@ namespace RadioChem
                     output[k] += outputWeights[k, j] * hidden[j];
                 }
             }
-            double pu = Math.Exp(output[0]) / (Math.Exp(output[0]) + Math.Exp(output[1]));
-            double am = Math.Exp(output[1]) / (Math.Exp(output[0]) + Math.Exp(output[1]));
+            double expPu = Math.Exp(output[0]);
+            double expAm = Math.Exp(output[1]);
+            double pu = expPu / (expPu + expAm);
+            double am = expAm / (expPu + expAm);
 
             return pu >= am ? ("Pu", pu.ToString()) : ("Am", am.ToString());
         }
