@@ -32,6 +32,9 @@ namespace RadioChem
 
             try
             {
+                // Удаляем output.csv прошлого спектра: неудачная конвертация его не перезапишет
+                File.Delete(outputFilePath);
+
                 ProcessStartInfo start = new ProcessStartInfo
                 {
                     FileName = "xyconv.exe",

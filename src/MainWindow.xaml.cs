@@ -146,6 +146,7 @@ namespace RadioChem
         {
             Title = "RadioChem";
             InitializeComponent();
+            OffAll(); // Пока образец не выбран
             LoadDB();
         }
 
