@@ -1,5 +1,6 @@
 using System;
 using System.ComponentModel;
+using System.Globalization;
 using System.Windows;
 using System.Windows.Controls;
 using LiveCharts;
@@ -30,15 +31,11 @@ namespace RadioChem
             // set on actualSample, so a partial update is possible.
             try
             {
-                // Replacing '.' with ',' lets either separator be typed, but Double.Parse uses the
-                // current culture, so this only parses as a decimal when that culture's separator
-                // is a comma; under a dot-separator culture the comma is read as a group separator
-                // and the value comes out wrong without an exception.
-                actualSample.ContainerRawWeight = Double.Parse(textBoxContainerRawWeight.Text.Replace('.',','));
-                actualSample.ContainerWeight = Double.Parse(textBoxContainerWeight.Text.Replace('.', ','));
+                // Replacing ',' with '.' and parsing in the invariant culture lets either separator
+                // be typed, whatever the current culture is.
+                actualSample.ContainerRawWeight = Double.Parse(textBoxContainerRawWeight.Text.Replace(',', '.'), CultureInfo.InvariantCulture);
+                actualSample.ContainerWeight = Double.Parse(textBoxContainerWeight.Text.Replace(',', '.'), CultureInfo.InvariantCulture);
                 actualSample.GetRawWeight();
-                // The displayed result is formatted with the current culture, which can differ
-                // from the comma form the input parsing expects.
                 textBoxRawWeight.Text = actualSample.RawWeight.ToString();
             }
             catch { MessageBox.Show("Проверьте правильность введенных данных.", "Ошибка!", MessageBoxButton.OK, MessageBoxImage.Error); }
@@ -47,7 +44,7 @@ namespace RadioChem
         {
             try
             {
-                actualSample.ContainerDryWeight = Double.Parse(textBoxContainerDryWeight.Text.Replace('.', ','));
+                actualSample.ContainerDryWeight = Double.Parse(textBoxContainerDryWeight.Text.Replace(',', '.'), CultureInfo.InvariantCulture);
                 actualSample.GetDryWeight();
                 textBoxDryWeight.Text = actualSample.DryWeight.ToString();
             }
@@ -69,9 +66,9 @@ namespace RadioChem
         {
             try
             {
-                actualSample.ACs137_1 = Double.Parse(textBoxACs1.Text.Replace('.', ','));
-                actualSample.ACs137_2 = Double.Parse(textBoxACs2.Text.Replace('.', ','));
-                actualSample.ACs137_3 = Double.Parse(textBoxACs3.Text.Replace('.', ','));
+                actualSample.ACs137_1 = Double.Parse(textBoxACs1.Text.Replace(',', '.'), CultureInfo.InvariantCulture);
+                actualSample.ACs137_2 = Double.Parse(textBoxACs2.Text.Replace(',', '.'), CultureInfo.InvariantCulture);
+                actualSample.ACs137_3 = Double.Parse(textBoxACs3.Text.Replace(',', '.'), CultureInfo.InvariantCulture);
                 // All three Cs-137 readings must parse before the average is computed. A single
                 // blank box aborts the whole update through the catch.
                 actualSample.GetAvgCs137();
@@ -84,8 +81,8 @@ namespace RadioChem
         {
             try
             {
-                actualSample.CrucibleDryWeight = Double.Parse(textBoxCrucibleDryWeight.Text.Replace('.', ','));
-                actualSample.CrucibleWeight = Double.Parse(textBoxCrucibleWeight.Text.Replace('.', ','));
+                actualSample.CrucibleDryWeight = Double.Parse(textBoxCrucibleDryWeight.Text.Replace(',', '.'), CultureInfo.InvariantCulture);
+                actualSample.CrucibleWeight = Double.Parse(textBoxCrucibleWeight.Text.Replace(',', '.'), CultureInfo.InvariantCulture);
                 actualSample.GetAshingDryWeight();
                 textBoxAshingDryWeight.Text = actualSample.AshingDryWeight.ToString();
             }
@@ -95,7 +92,7 @@ namespace RadioChem
         {
             try
             {
-                actualSample.CrucibleAshWeight = Double.Parse(textBoxCrucibleAshWeight.Text.Replace('.', ','));
+                actualSample.CrucibleAshWeight = Double.Parse(textBoxCrucibleAshWeight.Text.Replace(',', '.'), CultureInfo.InvariantCulture);
                 actualSample.GetAshWeight();
                 textBoxAshWeight.Text = actualSample.AshWeight.ToString();
             }
@@ -116,7 +113,7 @@ namespace RadioChem
         {
             try
             {
-                actualSample.AnalysisAshWeight = Double.Parse(textBoxAnalysisAshWeight.Text.Replace('.', ','));
+                actualSample.AnalysisAshWeight = Double.Parse(textBoxAnalysisAshWeight.Text.Replace(',', '.'), CultureInfo.InvariantCulture);
                 // Uses the stored ashing data together with the newly parsed ash weight. The
                 // ashing coefficient should be computed before this step.
                 actualSample.GetAnalysisDryWeight();
@@ -139,8 +136,8 @@ namespace RadioChem
         {
             try
             {
-                actualSample.ActivityTracer1 = Double.Parse(textBoxTracer1A.Text.Replace('.', ','));
-                actualSample.ActivityVolumeTracer1 = Double.Parse(textBoxTracer1AV.Text.Replace('.', ','));
+                actualSample.ActivityTracer1 = Double.Parse(textBoxTracer1A.Text.Replace(',', '.'), CultureInfo.InvariantCulture);
+                actualSample.ActivityVolumeTracer1 = Double.Parse(textBoxTracer1AV.Text.Replace(',', '.'), CultureInfo.InvariantCulture);
                 // GetVolume returns the volume instead of storing it, so the result has to be
                 // assigned to VolumeTracer1 here. Without this assignment the sample would keep
                 // its old volume.
@@ -153,8 +150,8 @@ namespace RadioChem
         {
             try
             {
-                actualSample.ActivityTracer2 = Double.Parse(textBoxTracer2A.Text.Replace('.', ','));
-                actualSample.ActivityVolumeTracer2 = Double.Parse(textBoxTracer2AV.Text.Replace('.', ','));
+                actualSample.ActivityTracer2 = Double.Parse(textBoxTracer2A.Text.Replace(',', '.'), CultureInfo.InvariantCulture);
+                actualSample.ActivityVolumeTracer2 = Double.Parse(textBoxTracer2AV.Text.Replace(',', '.'), CultureInfo.InvariantCulture);
                 // Same pattern as tracer 1: the returned volume is written back to VolumeTracer2
                 // explicitly before it is displayed.
                 actualSample.VolumeTracer2 = actualSample.GetVolume(actualSample.ActivityTracer2, actualSample.ActivityVolumeTracer2);
@@ -170,18 +167,18 @@ namespace RadioChem
                 // Tracer 1 readings and their errors are parsed again here even though the
                 // Pu-239+240 handler also sets them. Either average can then be computed first,
                 // and it uses whatever the tracer boxes hold at the moment of the click.
-                actualSample.ATracer1_1 = Double.Parse(textBoxATracer1_1.Text.Replace('.', ','));
-                actualSample.ATracer1_2 = Double.Parse(textBoxATracer1_2.Text.Replace('.', ','));
-                actualSample.ATracer1_3 = Double.Parse(textBoxATracer1_3.Text.Replace('.', ','));
-                actualSample.ErrATracer1_1 = Double.Parse(textBoxErrATracer1_1.Text.Replace('.', ','));
-                actualSample.ErrATracer1_2 = Double.Parse(textBoxErrATracer1_2.Text.Replace('.', ','));
-                actualSample.ErrATracer1_3 = Double.Parse(textBoxErrATracer1_3.Text.Replace('.', ','));
-                actualSample.APu238_1 = Double.Parse(textBoxAPu238_1.Text.Replace('.', ','));
-                actualSample.APu238_2 = Double.Parse(textBoxAPu238_2.Text.Replace('.', ','));
-                actualSample.APu238_3 = Double.Parse(textBoxAPu238_3.Text.Replace('.', ','));
-                actualSample.ErrAPu238_1 = Double.Parse(textBoxErrAPu238_1.Text.Replace('.', ','));
-                actualSample.ErrAPu238_2 = Double.Parse(textBoxErrAPu238_2.Text.Replace('.', ','));
-                actualSample.ErrAPu238_3 = Double.Parse(textBoxErrAPu238_3.Text.Replace('.', ','));
+                actualSample.ATracer1_1 = Double.Parse(textBoxATracer1_1.Text.Replace(',', '.'), CultureInfo.InvariantCulture);
+                actualSample.ATracer1_2 = Double.Parse(textBoxATracer1_2.Text.Replace(',', '.'), CultureInfo.InvariantCulture);
+                actualSample.ATracer1_3 = Double.Parse(textBoxATracer1_3.Text.Replace(',', '.'), CultureInfo.InvariantCulture);
+                actualSample.ErrATracer1_1 = Double.Parse(textBoxErrATracer1_1.Text.Replace(',', '.'), CultureInfo.InvariantCulture);
+                actualSample.ErrATracer1_2 = Double.Parse(textBoxErrATracer1_2.Text.Replace(',', '.'), CultureInfo.InvariantCulture);
+                actualSample.ErrATracer1_3 = Double.Parse(textBoxErrATracer1_3.Text.Replace(',', '.'), CultureInfo.InvariantCulture);
+                actualSample.APu238_1 = Double.Parse(textBoxAPu238_1.Text.Replace(',', '.'), CultureInfo.InvariantCulture);
+                actualSample.APu238_2 = Double.Parse(textBoxAPu238_2.Text.Replace(',', '.'), CultureInfo.InvariantCulture);
+                actualSample.APu238_3 = Double.Parse(textBoxAPu238_3.Text.Replace(',', '.'), CultureInfo.InvariantCulture);
+                actualSample.ErrAPu238_1 = Double.Parse(textBoxErrAPu238_1.Text.Replace(',', '.'), CultureInfo.InvariantCulture);
+                actualSample.ErrAPu238_2 = Double.Parse(textBoxErrAPu238_2.Text.Replace(',', '.'), CultureInfo.InvariantCulture);
+                actualSample.ErrAPu238_3 = Double.Parse(textBoxErrAPu238_3.Text.Replace(',', '.'), CultureInfo.InvariantCulture);
                 // All twelve values must parse before averaging, since any empty error box shows
                 // the generic error message.
                 actualSample.GetAvgPu238();
@@ -197,18 +194,18 @@ namespace RadioChem
                 // These are the same tracer 1 fields that the Pu-238 handler fills. If the boxes
                 // changed between the two clicks, the two averages were computed from different
                 // tracer values.
-                actualSample.ATracer1_1 = Double.Parse(textBoxATracer1_1.Text.Replace('.', ','));
-                actualSample.ATracer1_2 = Double.Parse(textBoxATracer1_2.Text.Replace('.', ','));
-                actualSample.ATracer1_3 = Double.Parse(textBoxATracer1_3.Text.Replace('.', ','));
-                actualSample.ErrATracer1_1 = Double.Parse(textBoxErrATracer1_1.Text.Replace('.', ','));
-                actualSample.ErrATracer1_2 = Double.Parse(textBoxErrATracer1_2.Text.Replace('.', ','));
-                actualSample.ErrATracer1_3 = Double.Parse(textBoxErrATracer1_3.Text.Replace('.', ','));
-                actualSample.APu239240_1 = Double.Parse(textBoxAPu239240_1.Text.Replace('.', ','));
-                actualSample.APu239240_2 = Double.Parse(textBoxAPu239240_2.Text.Replace('.', ','));
-                actualSample.APu239240_3 = Double.Parse(textBoxAPu239240_3.Text.Replace('.', ','));
-                actualSample.ErrAPu239240_1 = Double.Parse(textBoxErrAPu239240_1.Text.Replace('.', ','));
-                actualSample.ErrAPu239240_2 = Double.Parse(textBoxErrAPu239240_2.Text.Replace('.', ','));
-                actualSample.ErrAPu239240_3 = Double.Parse(textBoxErrAPu239240_3.Text.Replace('.', ','));
+                actualSample.ATracer1_1 = Double.Parse(textBoxATracer1_1.Text.Replace(',', '.'), CultureInfo.InvariantCulture);
+                actualSample.ATracer1_2 = Double.Parse(textBoxATracer1_2.Text.Replace(',', '.'), CultureInfo.InvariantCulture);
+                actualSample.ATracer1_3 = Double.Parse(textBoxATracer1_3.Text.Replace(',', '.'), CultureInfo.InvariantCulture);
+                actualSample.ErrATracer1_1 = Double.Parse(textBoxErrATracer1_1.Text.Replace(',', '.'), CultureInfo.InvariantCulture);
+                actualSample.ErrATracer1_2 = Double.Parse(textBoxErrATracer1_2.Text.Replace(',', '.'), CultureInfo.InvariantCulture);
+                actualSample.ErrATracer1_3 = Double.Parse(textBoxErrATracer1_3.Text.Replace(',', '.'), CultureInfo.InvariantCulture);
+                actualSample.APu239240_1 = Double.Parse(textBoxAPu239240_1.Text.Replace(',', '.'), CultureInfo.InvariantCulture);
+                actualSample.APu239240_2 = Double.Parse(textBoxAPu239240_2.Text.Replace(',', '.'), CultureInfo.InvariantCulture);
+                actualSample.APu239240_3 = Double.Parse(textBoxAPu239240_3.Text.Replace(',', '.'), CultureInfo.InvariantCulture);
+                actualSample.ErrAPu239240_1 = Double.Parse(textBoxErrAPu239240_1.Text.Replace(',', '.'), CultureInfo.InvariantCulture);
+                actualSample.ErrAPu239240_2 = Double.Parse(textBoxErrAPu239240_2.Text.Replace(',', '.'), CultureInfo.InvariantCulture);
+                actualSample.ErrAPu239240_3 = Double.Parse(textBoxErrAPu239240_3.Text.Replace(',', '.'), CultureInfo.InvariantCulture);
                 actualSample.GetAvgPu239240();
                 textBoxAveragePu239240.Text = actualSample.AveragePu239240.ToString();
                 textBoxErrAveragePu239240.Text = actualSample.UPu239240.ToString();
@@ -221,18 +218,18 @@ namespace RadioChem
             {
                 // Am-241 is averaged against tracer 2, not tracer 1, so only the tracer 2 boxes
                 // are read here.
-                actualSample.ATracer2_1 = Double.Parse(textBoxATracer2_1.Text.Replace('.', ','));
-                actualSample.ATracer2_2 = Double.Parse(textBoxATracer2_2.Text.Replace('.', ','));
-                actualSample.ATracer2_3 = Double.Parse(textBoxATracer2_3.Text.Replace('.', ','));
-                actualSample.ErrATracer2_1 = Double.Parse(textBoxErrATracer2_1.Text.Replace('.', ','));
-                actualSample.ErrATracer2_2 = Double.Parse(textBoxErrATracer2_2.Text.Replace('.', ','));
-                actualSample.ErrATracer2_3 = Double.Parse(textBoxErrATracer2_3.Text.Replace('.', ','));
-                actualSample.AAm241_1 = Double.Parse(textBoxAAm241_1.Text.Replace('.', ','));
-                actualSample.AAm241_2 = Double.Parse(textBoxAAm241_2.Text.Replace('.', ','));
-                actualSample.AAm241_3 = Double.Parse(textBoxAAm241_3.Text.Replace('.', ','));
-                actualSample.ErrAAm241_1 = Double.Parse(textBoxErrAAm241_1.Text.Replace('.', ','));
-                actualSample.ErrAAm241_2 = Double.Parse(textBoxErrAAm241_2.Text.Replace('.', ','));
-                actualSample.ErrAAm241_3 = Double.Parse(textBoxErrAAm241_3.Text.Replace('.', ','));
+                actualSample.ATracer2_1 = Double.Parse(textBoxATracer2_1.Text.Replace(',', '.'), CultureInfo.InvariantCulture);
+                actualSample.ATracer2_2 = Double.Parse(textBoxATracer2_2.Text.Replace(',', '.'), CultureInfo.InvariantCulture);
+                actualSample.ATracer2_3 = Double.Parse(textBoxATracer2_3.Text.Replace(',', '.'), CultureInfo.InvariantCulture);
+                actualSample.ErrATracer2_1 = Double.Parse(textBoxErrATracer2_1.Text.Replace(',', '.'), CultureInfo.InvariantCulture);
+                actualSample.ErrATracer2_2 = Double.Parse(textBoxErrATracer2_2.Text.Replace(',', '.'), CultureInfo.InvariantCulture);
+                actualSample.ErrATracer2_3 = Double.Parse(textBoxErrATracer2_3.Text.Replace(',', '.'), CultureInfo.InvariantCulture);
+                actualSample.AAm241_1 = Double.Parse(textBoxAAm241_1.Text.Replace(',', '.'), CultureInfo.InvariantCulture);
+                actualSample.AAm241_2 = Double.Parse(textBoxAAm241_2.Text.Replace(',', '.'), CultureInfo.InvariantCulture);
+                actualSample.AAm241_3 = Double.Parse(textBoxAAm241_3.Text.Replace(',', '.'), CultureInfo.InvariantCulture);
+                actualSample.ErrAAm241_1 = Double.Parse(textBoxErrAAm241_1.Text.Replace(',', '.'), CultureInfo.InvariantCulture);
+                actualSample.ErrAAm241_2 = Double.Parse(textBoxErrAAm241_2.Text.Replace(',', '.'), CultureInfo.InvariantCulture);
+                actualSample.ErrAAm241_3 = Double.Parse(textBoxErrAAm241_3.Text.Replace(',', '.'), CultureInfo.InvariantCulture);
                 actualSample.GetAvgAm241();
                 textBoxAverageAm241.Text = actualSample.AverageAm241.ToString();
                 textBoxErrAverageAm241.Text = actualSample.UAm241.ToString();

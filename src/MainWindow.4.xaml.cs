@@ -115,9 +115,10 @@ namespace RadioChem
                 // header.
                 foreach (Sample sample in this.samples)
                 {
-                    // Fields are written unquoted with semicolons as separators, and SelectionDate
-                    // uses its full DateTime text in the current culture.
-                    value += $"\n{sample.Code};{sample.SelectionDate};{sample.Name};{sample.DryingCoefficient};{sample.AshingCoefficient};{sample.AverageCs137};{sample.UCs137};{sample.AveragePu238};{sample.UPu238};{sample.AveragePu239240};{sample.UPu239240};{sample.AverageAm241};{sample.UAm241}";
+                    // Fields are separated by semicolons; the code and the name are quoted, with
+                    // their quotes doubled, since they may hold a semicolon or a line break.
+                    // SelectionDate uses its full DateTime text in the current culture.
+                    value += $"\n\"{sample.Code.Replace("\"", "\"\"")}\";{sample.SelectionDate};\"{sample.Name.Replace("\"", "\"\"")}\";{sample.DryingCoefficient};{sample.AshingCoefficient};{sample.AverageCs137};{sample.UCs137};{sample.AveragePu238};{sample.UPu238};{sample.AveragePu239240};{sample.UPu239240};{sample.AverageAm241};{sample.UAm241}";
                 }
 
                 // The first argument writes a UTF-8 byte order mark so spreadsheet programs read
@@ -172,6 +173,8 @@ namespace RadioChem
                     // into a System.Drawing bitmap that is kept for saving.
                     var bm = qrWriter.encode(value, BarcodeFormat.QR_CODE, 300, 300, options);
                     var writer = new BarcodeWriter();
+                    // The previous bitmap is released before it is replaced.
+                    this.qrImage?.Dispose();
                     this.qrImage = writer.Write(bm);
 
                     this.imageQR.Source = this.BitmapToImageSource(this.qrImage);

@@ -3,6 +3,7 @@ using LiveCharts.Wpf;
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Runtime.CompilerServices;
@@ -59,20 +60,18 @@ namespace RadioChem
                             {
                                 double kev_tmp = 0.0;
                                 // Each data line holds the energy in its first 11 characters and
-                                // the count after column 12. Dots become commas because TryParse
-                                // uses the current culture, which here is expected to use a comma
-                                // separator.
-                                if (double.TryParse(line.Remove(11, line.Length - 12).Replace(".", ","), out kev_tmp))
-                                {
-                                    kev.Add(kev_tmp);
-                                }
+                                // the count after column 12, both with a dot separator.
+                                bool kevParsed = double.TryParse(line.Remove(11), NumberStyles.Float, CultureInfo.InvariantCulture, out kev_tmp);
                                 // A line shorter than 12 characters makes Remove throw, and the
                                 // catch below turns that into the read-error result.
                                 line = line.Remove(0, 12);
                                 double count_tmp = 0.0;
 
-                                if (double.TryParse(line.Replace(".", ","), out count_tmp))
+                                // A line is kept only when both numbers parse, so kev[i] and
+                                // counts[i] stay paired.
+                                if (kevParsed && double.TryParse(line, NumberStyles.Float, CultureInfo.InvariantCulture, out count_tmp))
                                 {
+                                    kev.Add(kev_tmp);
                                     counts.Add(count_tmp);
                                 }
                             }
@@ -91,8 +90,7 @@ namespace RadioChem
 
                 List<double> RMKev = new List<double>();
                 // This needs at least 1024 parsed pairs. Fewer makes the indexer throw, which also
-                // ends up in the catch. A failed parse drops only one list, so kev[i] and
-                // counts[i] can drift apart.
+                // ends up in the catch.
                 for (int i = 0; i < 1024; i++)
                 {
                     // Only the first 512 channels inside the window are kept, in file order.

@@ -720,20 +720,14 @@ namespace RadioChem
             try
             {
                 Sample temp = new Sample();
-                // The id starts at count + 1 and is bumped past any sample in samples that already
-                // holds it. For example, with ids 1, 2 and 4 the count is 3, so 4 is tried; it
-                // matches the third sample and becomes 5.
+                // The id starts at count + 1 and is bumped until no sample in samples holds it.
+                // For example, with ids 1, 2 and 4 the count is 3, so 4 is tried; it is taken, so
+                // the id becomes 5.
                 temp.SampleId = TheListViewSamples.Items.Count + 1;
 
-                foreach (Sample var in samples)
+                while (samples.Exists(sample => sample.SampleId == temp.SampleId))
                 {
-                    if (temp.SampleId == var.SampleId)
-                    {
-                        while (temp.SampleId == var.SampleId)
-                        {
-                            temp.SampleId = temp.SampleId + 1;
-                        }
-                    }
+                    temp.SampleId = temp.SampleId + 1;
                 }
 
                 // The new sample is added to both collections with default field values. Nothing
@@ -749,7 +743,7 @@ namespace RadioChem
             try
             {
                 // Every sample whose id matches the current one is targeted, not only the first.
-                for (int i = 0; i < samples.Count; i++)
+                for (int i = samples.Count - 1; i >= 0; i--)
                 {
                     if (samples[i].SampleId == actualSample.SampleId)
                     {

@@ -26,7 +26,7 @@ namespace RadioChem
                 // Misura la dimensione della pagina di stampa
                 Size printableSize = new Size(
                     printDialog.PrintableAreaWidth - (marginSizePixels * 2),
-                    printDialog.PrintableAreaHeight - 20 // Compensazione per l'intestazione
+                    printDialog.PrintableAreaHeight - (marginSizePixels * 2)
                 );
 
                 // Measure must run before Arrange, or the layout size is not updated for printing.

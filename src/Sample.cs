@@ -535,17 +535,16 @@ namespace RadioChem
                                    double var10, double var11, double var12)
         {
             // Unlike the Cs variant, the relative spread is divided by sqrt(3) once more. The
-            // constants are squared before summing. The uAy and uAt terms are each a root of
-            // summed squared relative errors, and they are added under the outer root without
-            // being squared again. For 10, 12, 14 with errors of 1 each on both the analyte and
-            // the tracer, the sum is 30.86 + 30.86 + 0.05 + 1.49 + 2.66 + 14.85 + 14.85 = 95.62,
-            // giving 9.78. All results are in percent.
+            // constants are squared before summing, and so are the uAy and uAt terms: each is the
+            // sum of the squared relative errors of the three determinations. For 10, 12, 14 with
+            // errors of 1 each on both the analyte and the tracer, the sum is 30.86 + 30.86 + 0.05
+            // + 1.49 + 2.66 + 220.47 + 220.47 = 506.86, giving 22.51. All results are in percent.
             return Math.Sqrt(Math.Pow(GetStu(var1, var2, var3) * 100 / (Math.Sqrt(3) * GetAvg(var1, var2, var3)), 2) + // uIy
                              Math.Pow(GetStu(var4, var5, var6) * 100 / (Math.Sqrt(3) * GetAvg(var4, var5, var6)), 2) + // uIi
                              Math.Pow(0.225, 2) +
                              Math.Pow(1.22, 2) + Math.Pow(1.63, 2) + // uTp238 + uTp239
-                             Math.Sqrt(Math.Pow((var7 / var1) * 100, 2) + Math.Pow((var8 / var2) * 100, 2) + Math.Pow((var9 / var3) * 100, 2)) + // uAy
-                             Math.Sqrt(Math.Pow((var10 / var4) * 100, 2) + Math.Pow((var11 / var5) * 100, 2) + Math.Pow((var12 / var6) * 100, 2))); // uAt
+                             Math.Pow((var7 / var1) * 100, 2) + Math.Pow((var8 / var2) * 100, 2) + Math.Pow((var9 / var3) * 100, 2) + // uAy
+                             Math.Pow((var10 / var4) * 100, 2) + Math.Pow((var11 / var5) * 100, 2) + Math.Pow((var12 / var6) * 100, 2)); // uAt
         }
 
         /// <summary>

@@ -114,13 +114,13 @@ namespace RadioChem.Tests
             sample.ErrAAm241_3 = 1;
             sample.GetAvgAm241();
 
-            // With the other tracer the uncertainties would be 2.73 for Pu-239+240 and 2.35 for Am-241.
+            // With the other tracer the uncertainties would be 8.54 for Pu-239+240 and 5.4 for Am-241.
             Assert.Equal(12, sample.AveragePu238);
-            Assert.Equal(2.35, sample.UPu238);
+            Assert.Equal(5.4, sample.UPu238);
             Assert.Equal(22, sample.AveragePu239240);
-            Assert.Equal(3.6, sample.UPu239240);
+            Assert.Equal(7.97, sample.UPu239240);
             Assert.Equal(12, sample.AverageAm241);
-            Assert.Equal(1.97, sample.UAm241);
+            Assert.Equal(5.66, sample.UAm241);
         }
     }
 }
