@@ -59,10 +59,10 @@ namespace RadioChem
             labelType = CreateLabel("Type");
             textBoxName = CreateTextBox();
             textBoxName.TextChanged += textBoxCode_TextChanged;
-            comboBoxType = CreateTextBox();
-            comboBoxType.TextChanged += textBoxCode_TextChanged;
+            textBoxType = CreateTextBox();
+            textBoxType.TextChanged += textBoxCode_TextChanged;
             AddRow(passportPanel, labelName, textBoxName);
-            AddRow(passportPanel, labelType, comboBoxType);
+            AddRow(passportPanel, labelType, textBoxType);
 
             labelSelectionDate = CreateLabel("Sampling date");
             datePickerSelectionDate = CreateDatePicker();

@@ -154,7 +154,7 @@ namespace RadioChem
                     QRCodeWriter qrWriter = new QRCodeWriter();
                     string value = $"Шифр: {this.textBoxCode.Text}\n" +
                         $"Название: {this.textBoxName.Text}\n" +
-                        $"Тип: {this.comboBoxType.Text}\n" +
+                        $"Тип: {this.textBoxType.Text}\n" +
                         $"Дата отбора: {this.datePickerSelectionDate.Text}\n" +
                         $"Место отбора: {this.textBoxSite.Text}\n" +
                         $"Кем отобран: {this.textBoxPerson.Text}\n" +

@@ -194,7 +194,7 @@ namespace RadioChem
             {
                 actualSample.Code = textBoxCode.Text;
                 actualSample.Name = textBoxName.Text;
-                actualSample.Type = comboBoxType.Text;
+                actualSample.Type = textBoxType.Text;
                 // DateTimeOffset.Parse reads the date picker's display text in the current
                 // culture. An empty picker throws here and stops the remaining assignments.
                 actualSample.SelectionDate = DateTimeOffset.Parse(datePickerSelectionDate.Text);

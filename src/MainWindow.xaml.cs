@@ -55,7 +55,7 @@ namespace RadioChem
         private CheckBox checkBoxPassport;
         private Label labelCode, labelName, labelType, labelSelectionDate, labelSite, labelPerson,
                       labelFullRawWeight, labelErrFullRawWeight, labelDescription;
-        private TextBox textBoxCode, textBoxName, comboBoxType, textBoxSite, textBoxPerson,
+        private TextBox textBoxCode, textBoxName, textBoxType, textBoxSite, textBoxPerson,
                         textBoxFullRawWeight, textBoxErrFullRawWeight, textBoxDescription;
         private DatePicker datePickerSelectionDate;
         private Button buttonSavePassport, buttonSaveAsQR;
@@ -566,7 +566,7 @@ namespace RadioChem
                 // Passport
                 textBoxCode.Text = actualSample.Code;
                 textBoxName.Text = actualSample.Name;
-                comboBoxType.Text = actualSample.Type;
+                textBoxType.Text = actualSample.Type;
                 // Date.ToString() includes a midnight time part in the current culture's format,
                 // and the DatePicker parses that text back. The time of day is dropped.
                 datePickerSelectionDate.Text = actualSample.SelectionDate.Date.ToString();
@@ -765,7 +765,7 @@ namespace RadioChem
             // when nothing is selected.
             textBoxCode.Text = "";
             textBoxName.Text = "";
-            comboBoxType.Text = "";
+            textBoxType.Text = "";
             // The date text is in day.month.year form. The DatePicker parses it with the current
             // culture.
             datePickerSelectionDate.Text = "01.01.2024"; // дефолт
