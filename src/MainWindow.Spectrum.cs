@@ -28,8 +28,8 @@ namespace RadioChem
 
             List<double> counts = new List<double>();
             List<double> kev = new List<double>();
-            List<string> rm = new List<string>(); // ROI
-            string[] rm_list = Array.Empty<string>();
+            List<string> roi = new List<string>();
+            string[] roiValues = Array.Empty<string>();
 
             try
             {
@@ -58,81 +58,77 @@ namespace RadioChem
                         {
                             if (line != string.Empty && line[0] != '#')
                             {
-                                double kev_tmp = 0.0;
                                 // Each data line holds the energy in its first 11 characters and
                                 // the count after column 12, both with a dot separator.
-                                bool kevParsed = double.TryParse(line.Remove(11), NumberStyles.Float, CultureInfo.InvariantCulture, out kev_tmp);
+                                bool kevParsed = double.TryParse(line.Remove(11), NumberStyles.Float, CultureInfo.InvariantCulture, out double energy);
                                 // A line shorter than 12 characters makes Remove throw, and the
                                 // catch below turns that into the read-error result.
                                 line = line.Remove(0, 12);
-                                double count_tmp = 0.0;
 
                                 // A line is kept only when both numbers parse, so kev[i] and
                                 // counts[i] stay paired.
-                                if (kevParsed && double.TryParse(line, NumberStyles.Float, CultureInfo.InvariantCulture, out count_tmp))
+                                if (kevParsed && double.TryParse(line, NumberStyles.Float, CultureInfo.InvariantCulture, out double count))
                                 {
-                                    kev.Add(kev_tmp);
-                                    counts.Add(count_tmp);
+                                    kev.Add(energy);
+                                    counts.Add(count);
                                 }
                             }
 
 
                             line = reader.ReadLine();
                         }
-                        reader.Close();
                     }
                 }
                 else
                 {
-                    return ("Ошибка чтения файла!", $"0");
+                    return ("Ошибка чтения файла!", "0");
                 }
 
 
-                List<double> RMKev = new List<double>();
+                List<double> roiKev = new List<double>();
                 // This needs at least 1024 parsed pairs. Fewer makes the indexer throw, which also
                 // ends up in the catch.
                 for (int i = 0; i < 1024; i++)
                 {
                     // Only the first 512 channels inside the window are kept, in file order.
-                    if (kev[i] >= 4000 && kev[i] <= 6555 && rm.Count < 512)
+                    if (kev[i] >= 4000 && kev[i] <= 6555 && roi.Count < 512)
                     {
-                        rm.Add(counts[i].ToString());
-                        RMKev.Add(kev[i]);
+                        roi.Add(counts[i].ToString());
+                        roiKev.Add(kev[i]);
                     }
                 }
 
-                if (rm.Count < 512)
+                if (roi.Count < 512)
                 {
-                    for (int i = rm.Count; i < 512; i++)
+                    for (int i = roi.Count; i < 512; i++)
                     {
-                        rm.Add("0");
+                        roi.Add("0");
                         // Missing channels are padded with zero counts and labelled 5 apart, e.g.
                         // 6550 then 6555, 6560. If no channel fell in the window, Last() throws.
-                        RMKev.Add(RMKev.Last() + 5);
+                        roiKev.Add(roiKev.Last() + 5);
                     }
                 }
 
-                rm_list = rm.ToArray();
-                double[] chatValues = new double[512];
+                roiValues = roi.ToArray();
+                double[] chartValues = new double[512];
 
-                for (int i = 0; i < rm_list.Length; i++)
+                for (int i = 0; i < roiValues.Length; i++)
                 {
-                    chatValues[i] = Double.Parse(rm_list[i]);
+                    chartValues[i] = Double.Parse(roiValues[i]);
                 }
 
-                var chart = new ChartValues<double>(chatValues);
                 SeriesCollection = new SeriesCollection
                 {
                     new LineSeries
                     {
                         Title = "",
-                        Values = chart,
+                        Values = new ChartValues<double>(chartValues),
                         PointGeometry = null
                     },
                 };
 
-                YFormatter = value => (value).ToString();
-                Labels = RMKev.Select(x => x.ToString()).ToArray();
+                YFormatter = value => value.ToString();
+                Labels = roiKev.Select(x => x.ToString()).ToArray();
 
                 DataContext = this;
 
@@ -144,21 +140,18 @@ namespace RadioChem
             }
 
 
-            int j = 0;
-
             double[] N = new double[512];
-            int n = 0;
 
-            if (rm_list.Length >= 512)
+            if (roiValues.Length >= 512)
             {
                 for (int c = 0; c < 512; c++)
                 {
-                    N[n++] = Double.Parse(rm_list[j++]);
+                    N[c] = Double.Parse(roiValues[c]);
                 }
             }
             else
             {
-                return ("Ошибка чтения файла!", $"0");
+                return ("Ошибка чтения файла!", "0");
             }
             // Exactly 512 channels are passed, in the same order as the chart.
             return NS_MLP_512_8_2(N);         
