@@ -482,44 +482,44 @@ namespace RadioChem
         /// <summary>
         /// Расчет среднего.
         /// </summary>
-        private double GetAvg(double var1, double var2, double var3)
+        private double GetAvg(double value1, double value2, double value3)
         {
             // The mean is rounded to 0.01, and GetStd measures deviations from this rounded value.
             // Example: 10, 12, 14 give 12.00.
-            return Math.Round((var1 + var2 + var3) / 3, 2);
+            return Math.Round((value1 + value2 + value3) / 3, 2);
         }
 
         /// <summary>
         /// Расчет стандартного отклонения.
         /// </summary>
-        private double GetStd(double var1, double var2, double var3)
+        private double GetStd(double value1, double value2, double value3)
         {
-            double avg = GetAvg(var1, var2, var3);
+            double avg = GetAvg(value1, value2, value3);
             // Sample standard deviation with n - 1 = 2 in the divisor, about the rounded mean.
             // Example: 10, 12, 14 give deviations -2, 0, 2, so (4 + 0 + 4) / 2 = 4 and the root is
             // 2. Three equal readings give 0.
-            return Math.Sqrt((Math.Pow(var1 - avg, 2) + Math.Pow(var2 - avg, 2) + Math.Pow(var3 - avg, 2)) / 2);
+            return Math.Sqrt((Math.Pow(value1 - avg, 2) + Math.Pow(value2 - avg, 2) + Math.Pow(value3 - avg, 2)) / 2);
         }
 
         /// <summary>
         /// Расчет стандартной неопределенности.
         /// </summary>
-        private double GetStu(double var1, double var2, double var3)
+        private double GetStu(double value1, double value2, double value3)
         {
             // Standard deviation of the mean for three readings. Example: 2 / 1.732 = 1.1547.
-            return GetStd(var1, var2, var3) / Math.Sqrt(3);
+            return GetStd(value1, value2, value3) / Math.Sqrt(3);
         }
 
         /// <summary>
         /// Расчет суммарной стандартной неопределенности для Cs137.
         /// </summary>
-        private double GetTrstuCs(double var1, double var2, double var3)
+        private double GetTrstuCs(double value1, double value2, double value3)
         {
             // The first term is the relative spread of the mean, in percent, squared. The
             // remaining constants are fixed squared percent terms added under the root. Example:
             // for 10, 12, 14, 1.1547 * 100 / 12 = 9.6225, squared 92.59. Adding 2.25 + 0.000009 +
             // 2.66 + 0.11 gives 97.61, whose root is 9.88.
-            return Math.Sqrt(Math.Pow(GetStu(var1, var2, var3) * 100 / GetAvg(var1, var2, var3), 2) + // uIo
+            return Math.Sqrt(Math.Pow(GetStu(value1, value2, value3) * 100 / GetAvg(value1, value2, value3), 2) + // uIo
                              2.25 +
                              9e-06 +
                              2.66 +
@@ -529,22 +529,22 @@ namespace RadioChem
         /// <summary>
         /// Расчет суммарной стандартной неопределенности для Pu.
         /// </summary>
-        private double GetTrstuTue(double var1, double var2, double var3,
-                                   double var4, double var5, double var6,
-                                   double var7, double var8, double var9,
-                                   double var10, double var11, double var12)
+        private double GetTrstuTue(double activity1, double activity2, double activity3,
+                                   double tracer1, double tracer2, double tracer3,
+                                   double errActivity1, double errActivity2, double errActivity3,
+                                   double errTracer1, double errTracer2, double errTracer3)
         {
             // Unlike the Cs variant, the relative spread is divided by sqrt(3) once more. The
             // constants are squared before summing, and so are the uAy and uAt terms: each is the
             // sum of the squared relative errors of the three determinations. For 10, 12, 14 with
             // errors of 1 each on both the analyte and the tracer, the sum is 30.86 + 30.86 + 0.05
             // + 1.49 + 2.66 + 220.47 + 220.47 = 506.86, giving 22.51. All results are in percent.
-            return Math.Sqrt(Math.Pow(GetStu(var1, var2, var3) * 100 / (Math.Sqrt(3) * GetAvg(var1, var2, var3)), 2) + // uIy
-                             Math.Pow(GetStu(var4, var5, var6) * 100 / (Math.Sqrt(3) * GetAvg(var4, var5, var6)), 2) + // uIi
+            return Math.Sqrt(Math.Pow(GetStu(activity1, activity2, activity3) * 100 / (Math.Sqrt(3) * GetAvg(activity1, activity2, activity3)), 2) + // uIy
+                             Math.Pow(GetStu(tracer1, tracer2, tracer3) * 100 / (Math.Sqrt(3) * GetAvg(tracer1, tracer2, tracer3)), 2) + // uIi
                              Math.Pow(0.225, 2) +
                              Math.Pow(1.22, 2) + Math.Pow(1.63, 2) + // uTp238 + uTp239
-                             Math.Pow((var7 / var1) * 100, 2) + Math.Pow((var8 / var2) * 100, 2) + Math.Pow((var9 / var3) * 100, 2) + // uAy
-                             Math.Pow((var10 / var4) * 100, 2) + Math.Pow((var11 / var5) * 100, 2) + Math.Pow((var12 / var6) * 100, 2)); // uAt
+                             Math.Pow((errActivity1 / activity1) * 100, 2) + Math.Pow((errActivity2 / activity2) * 100, 2) + Math.Pow((errActivity3 / activity3) * 100, 2) + // uAy
+                             Math.Pow((errTracer1 / tracer1) * 100, 2) + Math.Pow((errTracer2 / tracer2) * 100, 2) + Math.Pow((errTracer3 / tracer3) * 100, 2)); // uAt
         }
 
         /// <summary>
