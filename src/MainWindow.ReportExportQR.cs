@@ -163,8 +163,8 @@ namespace RadioChem
 
                     // The character set is set to UTF-8 so the Cyrillic labels and field values
                     // are encoded as UTF-8 in the QR code.
-                    System.Collections.Generic.Dictionary<EncodeHintType, object> options =
-                        new System.Collections.Generic.Dictionary<EncodeHintType, object>()
+                    Dictionary<EncodeHintType, object> options =
+                        new Dictionary<EncodeHintType, object>()
                     {
                         { EncodeHintType.CHARACTER_SET, "utf-8" }
                     };
@@ -194,7 +194,7 @@ namespace RadioChem
                 // Save leaves the stream position at the end, so it is rewound before BitmapImage
                 // reads it.
                 memory.Position = 0;
-                BitmapImage bitmapimage = new System.Windows.Media.Imaging.BitmapImage();
+                BitmapImage bitmapimage = new BitmapImage();
                 bitmapimage.BeginInit();
                 bitmapimage.StreamSource = memory;
                 // OnLoad decodes the whole stream during EndInit, so the image stays usable after
@@ -252,8 +252,8 @@ namespace RadioChem
             Microsoft.Win32.OpenFileDialog openFileDialog = new Microsoft.Win32.OpenFileDialog();
             openFileDialog.Filter = "Canberra CNF|*.CNF";
 
-            string fileName = System.String.Empty;
-            string inFile = System.String.Empty;
+            string fileName = string.Empty;
+            string inFile = string.Empty;
             if (openFileDialog.ShowDialog() == true)
             {
                 // GetResult puts the path in quotes itself.
@@ -264,14 +264,14 @@ namespace RadioChem
 
             // fileName stays empty when the dialog is cancelled, so nothing is recognised or
             // shown.
-            if (fileName != System.String.Empty)
+            if (fileName != string.Empty)
             {
                 this.labelNNDef.Content = "Для распознавания спектра Pu / Am, выберите файл формата .cnf:\n" + inFile;
-                System.ValueTuple<string, string> result = this.GetResult(fileName);
+                (string, string) result = this.GetResult(fileName);
                 // Item2 is parsed with the current culture and rounded to four places, so 0.987654
                 // is shown as 0.9877. This handler has no try block, so a parse failure is not
                 // caught here.
-                this.labelElement.Content = $"Спектр: {result.Item1} | Коэффициент доверия: {System.Math.Round(double.Parse(result.Item2), 4)}";
+                this.labelElement.Content = $"Спектр: {result.Item1} | Коэффициент доверия: {Math.Round(double.Parse(result.Item2), 4)}";
             }
         }
 

@@ -533,7 +533,7 @@ namespace RadioChem
                     OffAll();
                 }
             }
-            catch { System.Windows.MessageBox.Show("Ошибка загрузки файла данных.", "Ошибка!", MessageBoxButton.OK, MessageBoxImage.Error); }
+            catch { MessageBox.Show("Ошибка загрузки файла данных.", "Ошибка!", MessageBoxButton.OK, MessageBoxImage.Error); }
         }
 
         private void TheListViewSamples_SelectionChanged(object sender, SelectionChangedEventArgs e)
@@ -735,7 +735,7 @@ namespace RadioChem
                 samples.Add(temp);
                 TheListViewSamples.Items.Add(temp);
             }
-            catch { System.Windows.MessageBox.Show("Ошибка при добавлении нового образца.", "Ошибка!", MessageBoxButton.OK, MessageBoxImage.Error); }
+            catch { MessageBox.Show("Ошибка при добавлении нового образца.", "Ошибка!", MessageBoxButton.OK, MessageBoxImage.Error); }
         }
 
         public void buttonDeleteSample_Click(object sender, RoutedEventArgs e)
@@ -751,7 +751,7 @@ namespace RadioChem
                     }
                 }
             }
-            catch { System.Windows.MessageBox.Show("Ошибка при удалении образца.", "Ошибка!", MessageBoxButton.OK, MessageBoxImage.Error); }
+            catch { MessageBox.Show("Ошибка при удалении образца.", "Ошибка!", MessageBoxButton.OK, MessageBoxImage.Error); }
 
             // The list view is rebuilt from samples. This runs even when the removal threw, so the
             // view always reflects whatever samples now holds.
